@@ -1,0 +1,11 @@
+// Scenes whose levels are not built yet: each holds only its camera.
+using static Build;
+public static partial class Scenes {
+	static void Jungle () { View (); }
+	static void Garden () { View (); }
+	static void Farm (int scene) { View (); }
+	static void Eggs () { View (); }
+	static void FruitGarden () { View (); }
+	static void Feed () { View (); }
+	static void BackHome () { View (); }
+}
