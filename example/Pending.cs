@@ -7,5 +7,4 @@ public static partial class Scenes {
 	static void Eggs () { View (); }
 	static void FruitGarden () { View (); }
 	static void Feed () { View (); }
-	static void BackHome () { View (); }
 }

@@ -60,7 +60,7 @@ public class MenuTests {
 
 		Assert.Contains ("sound: bgS", Play.Do ("key Escape"));
 		Assert.Equal (0, Application.loadedLevel);
-		Assert.Single (Engine.Objects.Where (o => o.name == "bgS"));
+		Assert.Single (Engine.Objects, o => o.name == "bgS");
 		Assert.NotSame (music, GameObject.Find ("bgS"));
 	}
 
