@@ -1218,8 +1218,7 @@ public class Drag : MonoBehaviour
         if (transform.name == "g23"){
             GameObject.Find("hand").transform.localPosition = new Vector3(5.07f, -1.29f);
         }
-        // bucket is also matched again further down, so the hand ends at the later position.
-        if (transform.name == "bucket")
+        if (transform.name == "bucket_w")
         {
             GameObject.Find("hand").transform.localPosition = new Vector3(6.64f, 0.68f);
         }
@@ -1386,7 +1385,6 @@ public class Drag : MonoBehaviour
             GameObject.Find("hand").transform.localPosition = new Vector3(-3.05f, 0.75f);
 
         }
-        // Final bucket position. It overrides the earlier bucket block in this call.
         if (transform.name == "bucket")
         {
             GameObject.Find("hand").transform.localPosition = new Vector3(-1.5f, -0.9f);
