@@ -1,8 +1,6 @@
 // Scenes whose levels are not built yet: each holds only its camera.
 using static Build;
 public static partial class Scenes {
-	static void Farm (int scene) { View (); }
-	static void Eggs () { View (); }
 	static void FruitGarden () { View (); }
 	static void Feed () { View (); }
 }

@@ -371,8 +371,8 @@ public class horse_fence : MonoBehaviour
 		for(int i=0;i<9;i++)
 			dummy_bolts[i].SetActive(false);
 
-		// ctr 7 shows bolts 0 to 3. Drag is not added here because AttachDragtoHammer adds it
-		// after each hit.
+		// ctr 7 shows bolts 0 to 3. The hammer gets its Drag here for the first hit;
+		// AttachDragtoHammer gives it back after each hit.
 		if (GameManager.Instance.ctr == 7) 
 		{
 			for (int i = 0; i < 4; i++)
@@ -381,6 +381,7 @@ public class horse_fence : MonoBehaviour
 			Debug.Log ("in ctr 7");			
 			iTween.MoveTo (GameObject.Find ("tray"), iTween.Hash ("x", -7.47f, "time", 2, "islocal", true, "easetype", iTween.EaseType.linear));
 			iTween.MoveTo (hammer, iTween.Hash ("x", -3.79, "time", 3, "islocal", true, "easetype", iTween.EaseType.linear));
+			hammer.AddComponent<Drag>();
 			StartCoroutine ("Active_bolts");
 		}
 

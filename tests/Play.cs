@@ -31,6 +31,18 @@ static class Play {
 	}
 
 	/// <summary>
+	/// A new run on one of level 4's farm scenes, opened as the scene before it opens it.
+	/// </summary>
+	public static string Farm (int scene) {
+		Begin ();
+		PlayerPrefs.SetInt ("level", 4);
+		PlayerPrefs.SetInt ("levelinfo", 4);
+		Application.LoadLevel (scene);
+		Engine.Frame ();
+		return Take ();
+	}
+
+	/// <summary>
 	/// Carries out the commands; returns what they printed, which must hold no error.
 	/// </summary>
 	public static string Do (params string[] commands) {
