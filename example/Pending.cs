@@ -1,6 +1,5 @@
 // Scenes whose levels are not built yet: each holds only its camera.
 using static Build;
 public static partial class Scenes {
-	static void FruitGarden () { View (); }
 	static void Feed () { View (); }
 }

@@ -689,6 +689,7 @@ public class Colliderscript : MonoBehaviour {
             iTween.ScaleTo(GameObject.Find("hole2"), iTween.Hash("x", 1f, "y", 1f, "time", 1f, "easetype", iTween.EaseType.linear));
             GameObject.Find("mud2").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
+            GameObject.Find("mud").GetComponent<BoxCollider>().enabled = true;
             GameManager.Instance.ctr += 1;
             GameObject.Find("collectFruits").GetComponent<Fruits>().StartCoroutine("throw_mud");
 
@@ -736,8 +737,7 @@ public class Colliderscript : MonoBehaviour {
             iTween.ScaleTo(GameObject.Find("stone1"), iTween.Hash("x", 1f, "y", 1f, "time", 0.9f, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("stone2"), iTween.Hash("x", 1f, "y", 1f, "time", 0.9f, "easetype", iTween.EaseType.linear));
             GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
-            // The mud collider is only enabled by this h1 branch, so the "dig and mud" step below
-            // cannot fire until hole1 has been dug.
+            // The soil goes onto the pile again, so its collider comes back on, as after h2.
             GameObject.Find("mud").GetComponent<BoxCollider>().enabled = true;
             GameManager.Instance.flag = true;
             GameManager.Instance.ctr += 1;
