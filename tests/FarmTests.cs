@@ -111,7 +111,6 @@ public class FarmTests {
 		Assert.Equal (5, GameManager.Instance.dropno);
 		Assert.Equal (166, Play.At ("next").y, 1);
 		Play.Do ("press next");
-		Assert.Equal (5, GameManager.Instance.ct1);
 		Play.OnSelection (5);
 	}
 

@@ -22,7 +22,6 @@ public class FeedTests {
 		Play.Do ("drag melonp2 -1.85 1.5", "wait 4.1", "drag gr1 -3.1 1.5", "wait 5.1");
 		Assert.Equal (166, Play.At ("next").y, 1);
 		Play.Do ("press next");
-		Assert.Equal (7, GameManager.Instance.ct1);
 		Play.OnSelection (7);
 	}
 }

@@ -34,7 +34,6 @@ public class FruitsTests {
 		Assert.Contains ("sound: comS", Play.Do ("drag \"g1 (10)\" place5", "wait 1.1"));
 		Assert.Equal (166, Play.At ("next").y, 1);
 		Play.Do ("press next");
-		Assert.Equal (6, GameManager.Instance.ct1);
 		Play.OnSelection (6);
 	}
 

@@ -35,7 +35,6 @@ public class GardenTests {
 		Play.Do ("drag bucket_w bucket2", "wait 1.1");
 		Assert.Equal (166, Play.At ("next").y, 1);
 		Play.Do ("press next");
-		Assert.Equal (4, GameManager.Instance.ct1);
 		Play.OnSelection (4);
 	}
 

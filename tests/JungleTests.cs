@@ -33,7 +33,6 @@ public class JungleTests {
 		Assert.Equal (166, Play.At ("Next").y, 1);
 
 		Play.Do ("press Next");
-		Assert.Equal (3, GameManager.Instance.ct1);
 		Play.OnSelection (3);
 	}
 

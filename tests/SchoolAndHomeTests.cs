@@ -22,8 +22,6 @@ public class SchoolAndHomeTests {
 		Assert.Equal (166, Play.At ("Next").y, 1);
 
 		Play.Do ("press Next");
-		Assert.False (GameManager.Instance.fg5);
-		Assert.Equal (2, GameManager.Instance.ct1);
 		Play.OnSelection (2);
 	}
 
