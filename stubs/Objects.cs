@@ -37,7 +37,7 @@ namespace UnityEngine {
 
 		public Transform transform { get; }
 		public string tag { get; set; } = "Untagged";
-		public bool activeSelf { get; private set; } = true;
+		bool active = true;
 
 		public GameObject (string name) {
 			this.name = name;
@@ -45,10 +45,10 @@ namespace UnityEngine {
 			Engine.objects.Add (this);
 		}
 
-		public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+		public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
 		public void SetActive (bool value) {
-			activeSelf = value;
+			active = value;
 		}
 
 		/// <summary>
