@@ -314,7 +314,7 @@ public class Colliderscript : MonoBehaviour {
             GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
             //hammer animation
             iTween.RotateTo(GameObject.Find("makefence").GetComponent<horse_fence>().hammer,
-                iTween.Hash("z", 52, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+                iTween.Hash("z", 52, "time", 0.2f, "delay", 0.3f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
             // The bolt shrinks to nothing over 3 seconds, which is longer than the move, so it
             // disappears while the hammer swings.
             iTween.ScaleTo(other.gameObject, iTween.Hash("x", 0f, "y", 0f, "time", 3f, "easetype", iTween.EaseType.linear));

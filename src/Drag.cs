@@ -44,7 +44,8 @@ public class Drag : MonoBehaviour
         // the grab offset reused each drag frame.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         #endregion
-        // The cursor stays hidden for the whole drag and is shown again in OnMouseUp.
+        // The cursor stays hidden for the whole drag and is shown again in OnMouseUp, or in
+        // OnDestroy when a drop zone or the handle removes this component before release.
         Cursor.visible = false;
         #region 是否订阅
         if (ActionDownEvent != null)
@@ -1422,5 +1423,14 @@ public class Drag : MonoBehaviour
         {
             GameObject.Find("hand").transform.localPosition = new Vector3(8.96f, -0.99f);
         }
+    }
+
+    /// <summary>
+    /// Every success path removes this component before release, so OnMouseUp never runs for it;
+    /// the cursor hidden on press is shown again here.
+    /// </summary>
+    private void OnDestroy()
+    {
+        Cursor.visible = true;
     }
 }

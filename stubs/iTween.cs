@@ -83,16 +83,13 @@ public class iTween : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A new tween of a kind replaces the running one of that kind on the object, unless their
-	/// arguments are the same: then the running one goes on.
+	/// A new tween of a kind replaces the running one of that kind on the object when its delay
+	/// is over, unless their arguments are the same: then the running one goes on.
 	/// </summary>
 	static void Launch (GameObject target, string kind, string method, Hashtable raw) {
 		var args = Lower (raw);
 		string key = method + ":" + string.Join (";", args.Keys.Cast<string> ().OrderBy (k => k).Select (k => k + "=" + Describe (args [k])));
-		foreach (var running in Running (target).Where (t => t.kind == kind)) {
-			if (running.key == key) return;
-			running.Halt ();
-		}
+		if (Running (target).Any (t => t.kind == kind && t.key == key)) return;
 		var tween = target.AddComponent<iTween> ();
 		tween.kind = kind;
 		tween.method = method;
@@ -131,6 +128,7 @@ public class iTween : MonoBehaviour {
 	/// Takes the starting values when the delay is over; speed sets time from the distance.
 	/// </summary>
 	void Begin () {
+		foreach (var running in Running (gameObject).Where (t => t.kind == kind && t.begun)) running.Halt ();
 		begun = true;
 		from = Current ();
 		if (kind == "shake") to = Axes (args, new Vector3 (0, 0, 0), "amount");

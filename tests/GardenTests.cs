@@ -10,6 +10,7 @@ public class GardenTests {
 		Play.Level (3, 3);
 		for (int i = 1; i <= 8; i++) Play.Do ("drag g" + i + " basket");
 		Assert.Equal (9, GameManager.Instance.ctr);
+		Assert.True (Cursor.visible);
 		Play.Do ("wait 3.2", "drag tool 6 -1", "wait 1.1");
 		Assert.Equal (16, GameManager.Instance.ctr);
 		Play.Do ("press movbtn", "wait 5.1");
@@ -27,6 +28,7 @@ public class GardenTests {
 		Assert.Contains ("effect: Gud2", Play.Do ("drag towel1 3 -2.5", "wait 7.2"));
 		Assert.Equal (5, GameManager.Instance.dropno);
 		Assert.Contains ("sound: pulleyS", Play.Do ("tap handle", "wait 5.2"));
+		Assert.True (Cursor.visible);
 	}
 
 	[Fact]
