@@ -73,8 +73,8 @@ public class CleanGarden : MonoBehaviour {
 	/// Sets the shared state to 4 before leaving for scene 1, the level menu.
 	/// </summary>
 	public void next_scene(){
-        GameManager.Instance.ct1 = 4;
-        GameManager.Instance.fg5 = false;
+        GameManager.Instance.open_card = 4;
+        GameManager.Instance.from_menu = false;
 
 		GameObject.Find ("click").GetComponent<AudioSource> ().Play ();
 

@@ -40,8 +40,8 @@ public class Collect_eggs : MonoBehaviour {
 	public void next(){
 
         // Sets the shared state to 5, while the garden level sets 4.
-        GameManager.Instance.ct1 = 5;
-        GameManager.Instance.fg5 = false;
+        GameManager.Instance.open_card = 5;
+        GameManager.Instance.from_menu = false;
 
 		GameObject.Find ("click").GetComponent<AudioSource> ().Play ();
 

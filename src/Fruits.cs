@@ -215,8 +215,8 @@ public class Fruits : MonoBehaviour {
 	}
 	public void next()
 	{
-		GameManager.Instance.ct1=6;
-		GameManager.Instance.fg5=false;
+		GameManager.Instance.open_card=6;
+		GameManager.Instance.from_menu=false;
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
 		// levelinfo advances only when the level being played equals the highest unlocked one.
 		// Replaying an earlier level unlocks nothing new.

@@ -111,8 +111,8 @@ public class JungleScenes : MonoBehaviour {
 	}	
 
 	public void next_btn() {
-		GameManager.Instance.ct1 = 3;
-		GameManager.Instance.fg5=false;
+		GameManager.Instance.open_card = 3;
+		GameManager.Instance.from_menu=false;
 		GameObject.Find ("click").GetComponent<AudioSource> ().Play ();
 		// Slides Next to local y 447; moveCar_toEnd and walktoCar bring it back to 166.
 		iTween.MoveTo(GameObject.Find("Next"),iTween.Hash("y",447f,"time",1f,"islocal",true,"easetype",iTween.EaseType.linear));

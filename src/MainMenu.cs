@@ -8,7 +8,7 @@ public class MainMenu : MonoBehaviour {
     
 	void Start() {
 		GameManager.Instance.levelinfo = 0;
-		GameManager.Instance.ct1 = 0;
+		GameManager.Instance.open_card = 0;
 		// Starts the music only if it isn't already playing, so it doesn't restart from the
 		// beginning.
 		if (!GameObject.Find ("bgS").GetComponent<AudioSource> ().isPlaying) {
@@ -46,11 +46,11 @@ public class MainMenu : MonoBehaviour {
     
 	public void nextScene(int btn) {
 		GameObject.Find ("click").GetComponent<AudioSource> ().Play ();
-		// 1 loads scene 1 with fg5 set; 2 and 3 open store pages; any other value only plays the
-		// click.
+		// 1 loads scene 1 with from_menu set; 2 and 3 open store pages; any other value only plays
+		// the click.
 		switch (btn) {		
 			case 1:
-			GameManager.Instance.fg5=true;
+			GameManager.Instance.from_menu=true;
 				Application.LoadLevel (1);
 				break;
 			case 2:

@@ -261,8 +261,8 @@ public class SchoolScript : MonoBehaviour
 
         // These GameManager values are set before the scene changes, so the menu loaded at scene
         // index 1 reads them.
-        GameManager.Instance.fg5 = false;
-        GameManager.Instance.ct1 = 2;
+        GameManager.Instance.from_menu = false;
+        GameManager.Instance.open_card = 2;
 
         GameObject.Find("click").GetComponent<AudioSource>().Play();
         // The unlock count goes up only when the level just played is the highest one unlocked.

@@ -283,9 +283,10 @@ public class makefood : MonoBehaviour
 
 	public void nextbtn ()
 	{
-		// Setting ct1 to 7 makes the selection screen open centred on card 7 with next hidden.
-		GameManager.Instance.fg5 = false;
-		GameManager.Instance.ct1 = 7;
+		// Setting open_card to 7 makes the selection screen open centred on card 7 with next
+		// hidden.
+		GameManager.Instance.from_menu = false;
+		GameManager.Instance.open_card = 7;
 		GameObject.Find ("click").GetComponent<AudioSource> ().Play ();
 		// This unlocks a level only when the level just played is the highest one unlocked. Level
 		// 3 with levelinfo 3 gives 4; replaying level 2 leaves it at 3.

@@ -14,34 +14,34 @@ public class selection : MonoBehaviour
     {
 		Camera.main.aspect = 1.5f;
         Debug.Log("levelinfo=" + PlayerPrefs.GetInt("levelinfo"));
-		// When fg5 is true the screen opens on card 1 with back hidden. Otherwise ct1 picks the
-		// card, and a ct1 outside 1 to 7 leaves ctr unchanged.
-		if (GameManager.Instance.fg5) {
+		// When from_menu is true the screen opens on card 1 with back hidden. Otherwise open_card
+		// picks the card, and an open_card outside 1 to 7 leaves ctr unchanged.
+		if (GameManager.Instance.from_menu) {
 			GameManager.Instance.ctr = 1;
 			back.SetActive (false);
 		} else {
-			if (GameManager.Instance.ct1 == 1) {
+			if (GameManager.Instance.open_card == 1) {
 				GameManager.Instance.ctr = 1;
 				back.SetActive (false);
 			} else {
-				if (GameManager.Instance.ct1 == 2) {
+				if (GameManager.Instance.open_card == 2) {
 					GameManager.Instance.ctr = 2;
-				} else if (GameManager.Instance.ct1 == 3) {
+				} else if (GameManager.Instance.open_card == 3) {
 					GameManager.Instance.ctr = 3;
-				} else if (GameManager.Instance.ct1 == 4) {
+				} else if (GameManager.Instance.open_card == 4) {
 					GameManager.Instance.ctr = 4;
-				} else if (GameManager.Instance.ct1 == 5) {
+				} else if (GameManager.Instance.open_card == 5) {
 					GameManager.Instance.ctr = 5;
-				} else if (GameManager.Instance.ct1 == 6) {
+				} else if (GameManager.Instance.open_card == 6) {
 					GameManager.Instance.ctr = 6;
-				} else if (GameManager.Instance.ct1 == 7) { 
+				} else if (GameManager.Instance.open_card == 7) { 
 					GameManager.Instance.ctr = 7;
 					next.SetActive (false);
 				}
 
-				for (int i = 1; i < GameManager.Instance.ct1; i++) {
-					// A near-zero time makes the move effectively instant. For example, with ct1 =
-					// 4, cards 1 to 3 are parked left and card 4 is centred.
+				for (int i = 1; i < GameManager.Instance.open_card; i++) {
+					// A near-zero time makes the move effectively instant. For example, with
+					// open_card = 4, cards 1 to 3 are parked left and card 4 is centred.
 					iTween.MoveTo (GameObject.Find (i.ToString ()), iTween.Hash ("x", -935f, "y", -27f, "time", .000001f, "islocal", true, "easetype", iTween.EaseType.linear));
 				}
 				iTween.MoveTo (GameObject.Find (GameManager.Instance.ctr.ToString ()), iTween.Hash ("x", 8f, "y", -17f, "time", .000001f, "islocal", true, "easetype", iTween.EaseType.linear));

@@ -26,7 +26,7 @@ public class MenuTests {
 		Assert.Equal (0, Application.loadedLevel);
 
 		Assert.Contains ("scene 1: selection", Play.Do ("press play"));
-		Assert.True (GameManager.Instance.fg5);
+		Assert.True (GameManager.Instance.from_menu);
 	}
 
 	[Fact]
@@ -111,8 +111,8 @@ public class MenuTests {
 	[Fact]
 	public void After_level_6_the_selection_opens_on_card_7_with_next_hidden () {
 		Play.Level (1, 7);
-		GameManager.Instance.fg5 = false;
-		GameManager.Instance.ct1 = 7;
+		GameManager.Instance.from_menu = false;
+		GameManager.Instance.open_card = 7;
 		Play.Do ("key Escape");
 		for (int card = 1; card < 7; card++) Assert.Equal (-935, Play.At (card.ToString ()).x, 1);
 		Assert.Equal (8, Play.At ("7").x, 1);

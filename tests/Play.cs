@@ -66,8 +66,8 @@ static class Play {
 	/// After a level: the selection screen centred on the next card, which is now unlocked.
 	/// </summary>
 	public static void OnSelection (int card) {
-		Assert.False (GameManager.Instance.fg5);
-		Assert.Equal (card, GameManager.Instance.ct1);
+		Assert.False (GameManager.Instance.from_menu);
+		Assert.Equal (card, GameManager.Instance.open_card);
 		Assert.Equal (1, Application.loadedLevel);
 		Assert.Equal (card, PlayerPrefs.GetInt ("levelinfo"));
 		Assert.Equal (8, At (card.ToString ()).x, 1);
