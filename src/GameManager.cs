@@ -9,7 +9,7 @@ public class GameManager {
 	public static readonly GameManager Instance = new GameManager ();
 
 	public int levelinfo, open_card, ctr, count, dropno, bubbleno, dotno, blocks, cut, btnpress;
-	public bool from_menu, flag, flag1, flag2, is_water, in_rect, fg, move_next, mov_car1, move_car;
+	public bool from_menu, flag, flag1, flag2, is_water, in_rect, first_stretch, move_next, mov_car1, move_car;
 	/// <summary>
 	/// Where the object last picked up by a Drag was, so a missed drop puts it back.
 	/// </summary>

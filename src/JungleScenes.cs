@@ -28,11 +28,11 @@ public class JungleScenes : MonoBehaviour {
         Camera.main.aspect = 1.5f;
 		StartCoroutine ("eyesAnim");
 		StartCoroutine ("move_car");
-		// Stage state read later: fg picks which drive Update runs, cut picks which tree falls,
-		// btnpress picks which rod part grows, flag1 lets the shake run once, and count 2 starts
-		// the final drive.
+		// Stage state read later: first_stretch picks which drive Update runs, cut picks which tree
+		// falls, btnpress picks which rod part grows, flag1 lets the shake run once, and count 2
+		// starts the final drive.
 		GameManager.Instance.ctr = 0;
-		GameManager.Instance.fg=true;
+		GameManager.Instance.first_stretch=true;
 		GameManager.Instance.move_next=true;
 		GameManager.Instance.mov_car1=true;
 		GameManager.Instance.btnpress=1;
@@ -191,10 +191,11 @@ public class JungleScenes : MonoBehaviour {
 	   if (Input.GetKey (KeyCode.Escape)) {
 		 	Application.LoadLevel (1);
 		}
-		// fg picks the first stretch (bg to -8.3) or the second (bg to -46.9).
+		// While first_stretch is set the drive takes the first stretch (bg to -8.3), then the second
+		// (bg to -46.9).
 		if (GameManager.Instance.move_car) {
 			Debug.Log(" In if ");
-			if(GameManager.Instance.fg){
+			if(GameManager.Instance.first_stretch){
 				iTween.MoveUpdate (GameObject.Find ("bg"), iTween.Hash ("x", -8.3f, "time", 4f, "easetype", iTween.EaseType.linear));
 				iTween.RotateBy (t1, iTween.Hash ("z", -45f, "speed", 60f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
 				iTween.RotateBy (t2, iTween.Hash ("z", -45f, "speed", 60f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
@@ -211,8 +212,8 @@ public class JungleScenes : MonoBehaviour {
 					iTween.Stop (t_w1);
 					iTween.Stop (t_w2);
 					btn1.SetActive (false);
-					// Clearing fg sends the next drive to the second stretch.
-					GameManager.Instance.fg = false;
+					// Clearing first_stretch sends the next drive to the second stretch.
+					GameManager.Instance.first_stretch = false;
 				}
 			}
 			else {
