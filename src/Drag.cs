@@ -56,7 +56,7 @@ public class Drag : MonoBehaviour
         // The start position is kept in the shared GameManager rather than on this component.
         // OnMouseUp snaps back to whatever was stored by the most recent press, so only one object
         // can be dragged at a time.
-        GameManager.Instance.is_old_position = gameObject.transform.position;
+        GameManager.Instance.old_position = gameObject.transform.position;
 
         if (transform.name == "stone1"){
             GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = true;
@@ -1131,7 +1131,7 @@ public class Drag : MonoBehaviour
         #endregion
 
         // The snap-back uses the shared position from the last press on any Drag object.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        gameObject.transform.position = GameManager.Instance.old_position;
         if (transform.name == "stone1"){
             GameObject.Find("hand").transform.localPosition = new Vector3(3.08f, -0.09f);
         }

@@ -13,5 +13,5 @@ public class GameManager {
 	/// <summary>
 	/// Where the object last picked up by a Drag was, so a missed drop puts it back.
 	/// </summary>
-	public Vector3 is_old_position;
+	public Vector3 old_position;
 }
