@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class SchoolScript : MonoBehaviour
 {
@@ -37,7 +38,7 @@ public class SchoolScript : MonoBehaviour
     /// children has eyes closed: 1 and 3, then 2 and 4. It is never stopped and ends only when the
     /// scene unloads.
     /// </summary>
-    System.Collections.IEnumerator eyesAnim()
+    IEnumerator eyesAnim()
     {
 
         yield return new WaitForSeconds(0.2f);
@@ -67,7 +68,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("callbill").GetComponent<AudioSource>().Play();
             GameObject.Find("ch1walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch1walk"),
-                new System.Collections.Hashtable { { "x", -1.76f }, { "y", -0.61f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -1.76f, "y", -0.61f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             StartCoroutine("changeAnim");
         }
         else if (GameManager.Instance.ctr == 2)
@@ -75,7 +76,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("callAna").GetComponent<AudioSource>().Play();
             GameObject.Find("ch2walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch2walk"),
-                new System.Collections.Hashtable { { "x", -1.76f }, { "y", -0.61f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -1.76f, "y", -0.61f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             StartCoroutine("changeAnim");
         }
         else if (GameManager.Instance.ctr == 3)
@@ -83,7 +84,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("callM").GetComponent<AudioSource>().Play();
             GameObject.Find("ch3walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch3walk"),
-                new System.Collections.Hashtable { { "x", -1.76f }, { "y", -0.61f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -1.76f, "y", -0.61f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             StartCoroutine("changeAnim");
         }
         else if (GameManager.Instance.ctr == 4)
@@ -91,7 +92,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("callLilly").GetComponent<AudioSource>().Play();
             GameObject.Find("ch4walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch4walk"),
-                new System.Collections.Hashtable { { "x", -1.76f }, { "y", -0.61f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -1.76f, "y", -0.61f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             StartCoroutine("changeAnim");
         }
         else
@@ -104,7 +105,7 @@ public class SchoolScript : MonoBehaviour
     /// turn and 2 s to sit, 8 s in all, then adds one to ctr and shows the button again. When ctr
     /// is past 4, the drive-off runs instead.
     /// </summary>
-    System.Collections.IEnumerator changeAnim()
+    IEnumerator changeAnim()
     {
         yield return new WaitForSeconds(3f);
         if (GameManager.Instance.ctr == 1)
@@ -115,15 +116,15 @@ public class SchoolScript : MonoBehaviour
             // For these 3 s the "back" sprite stands in for the walking one. The walk sprite is
             // hidden but still tweened, so it ends up at the seat row when it is shown again.
             iTween.MoveTo(GameObject.Find("ch1back"),
-                new System.Collections.Hashtable { { "x", -4.72f }, { "y", 0.15f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -4.72f, "y", 0.15f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("ch1back"),
-                new System.Collections.Hashtable { { "x", 0.5f }, { "y", 0.5f }, { "time", 3f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", 0.5f, "y", 0.5f, "time", 3f, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("ch1walk"),
-                new System.Collections.Hashtable { { "x", -5.22f }, { "y", 0.26f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -5.22f, "y", 0.26f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             // A negative x scale mirrors the sprite, so the child faces the other way. The scale
             // tween takes 1 s while the move takes 3 s, so the flip finishes early.
             iTween.ScaleTo(GameObject.Find("ch1walk"),
-                new System.Collections.Hashtable { { "x", -0.5f }, { "y", 0.5f }, { "time", 1f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -0.5f, "y", 0.5f, "time", 1f, "easetype", iTween.EaseType.linear));
             // sortingOrder 3 draws the walking sprite in front of the scene layers for the last
             // part of the walk.
             GameObject.Find("ch1walk").GetComponent<SpriteRenderer>().sortingOrder = 3;
@@ -133,7 +134,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("ch1walk").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("ch1walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch1walk"),
-                new System.Collections.Hashtable { { "x", -1.29f }, { "y", 1.74f }, { "time", 2f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -1.29f, "y", 1.74f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
             yield return new WaitForSeconds(2f);
             // This runs when the 2 s move ends. The walking sprite is hidden and the static seated
             // object is shown in its place.
@@ -151,13 +152,13 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("ch2back").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("ch2back").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch2back"),
-                new System.Collections.Hashtable { { "x", -4.78f }, { "y", 0.03f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -4.78f, "y", 0.03f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("ch2back"),
-                new System.Collections.Hashtable { { "x", -0.5f }, { "y", 0.5f }, { "time", 3f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -0.5f, "y", 0.5f, "time", 3f, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("ch2walk"),
-                new System.Collections.Hashtable { { "x", -4.82f }, { "y", 0.25f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -4.82f, "y", 0.25f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("ch2walk"),
-                new System.Collections.Hashtable { { "x", -0.5f }, { "y", 0.5f }, { "time", 1f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -0.5f, "y", 0.5f, "time", 1f, "easetype", iTween.EaseType.linear));
             GameObject.Find("ch2walk").GetComponent<SpriteRenderer>().sortingOrder = 3;
             yield return new WaitForSeconds(3f);
             GameObject.Find("ch2back").GetComponent<Animator>().enabled = false;
@@ -165,7 +166,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("ch2walk").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("ch2walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch2walk"),
-                new System.Collections.Hashtable { { "x", -1.49f }, { "y", 1.73f }, { "time", 2f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -1.49f, "y", 1.73f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
             yield return new WaitForSeconds(2f);
             GameObject.Find("ch2walk").GetComponent<Animator>().enabled = false;
             GameObject.Find("ch2walk").GetComponent<SpriteRenderer>().enabled = false;
@@ -179,13 +180,13 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("ch3back").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("ch3back").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch3back"),
-                new System.Collections.Hashtable { { "x", -4.84f }, { "y", 0.09f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -4.84f, "y", 0.09f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("ch3back"),
-                new System.Collections.Hashtable { { "x", -0.5f }, { "y", 0.5f }, { "time", 3f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -0.5f, "y", 0.5f, "time", 3f, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("ch3walk"),
-                new System.Collections.Hashtable { { "x", -5.02f }, { "y", 0.28f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -5.02f, "y", 0.28f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("ch3walk"),
-                new System.Collections.Hashtable { { "x", -0.5f }, { "y", 0.5f }, { "time", 1f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -0.5f, "y", 0.5f, "time", 1f, "easetype", iTween.EaseType.linear));
             GameObject.Find("ch3walk").GetComponent<SpriteRenderer>().sortingOrder = 3;
             yield return new WaitForSeconds(3f);
             GameObject.Find("ch3back").GetComponent<Animator>().enabled = false;
@@ -193,7 +194,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("ch3walk").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("ch3walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch3walk"),
-                new System.Collections.Hashtable { { "x", -1.94f }, { "y", 1.76f }, { "time", 2f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -1.94f, "y", 1.76f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
             yield return new WaitForSeconds(2f);
             GameObject.Find("ch3walk").GetComponent<Animator>().enabled = false;
             GameObject.Find("ch3walk").GetComponent<SpriteRenderer>().enabled = false;
@@ -207,13 +208,13 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("ch4back").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("ch4back").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch4back"),
-                new System.Collections.Hashtable { { "x", -4.84f }, { "y", 0.15f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -4.84f, "y", 0.15f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("ch4back"),
-                new System.Collections.Hashtable { { "x", -0.5f }, { "y", 0.5f }, { "time", 3f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -0.5f, "y", 0.5f, "time", 3f, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(GameObject.Find("ch4walk"),
-                new System.Collections.Hashtable { { "x", -5.01f }, { "y", 0.18f }, { "time", 3f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -5.01f, "y", 0.18f, "time", 3f, "islocal", true, "easetype", iTween.EaseType.linear));
             iTween.ScaleTo(GameObject.Find("ch4walk"),
-                new System.Collections.Hashtable { { "x", -0.5f }, { "y", 0.5f }, { "time", 1f }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -0.5f, "y", 0.5f, "time", 1f, "easetype", iTween.EaseType.linear));
             GameObject.Find("ch4walk").GetComponent<SpriteRenderer>().sortingOrder = 3;
             yield return new WaitForSeconds(3f);
             GameObject.Find("ch4back").GetComponent<Animator>().enabled = false;
@@ -221,7 +222,7 @@ public class SchoolScript : MonoBehaviour
             GameObject.Find("ch4walk").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("ch4walk").GetComponent<Animator>().enabled = true;
             iTween.MoveTo(GameObject.Find("ch4walk"),
-                new System.Collections.Hashtable { { "x", -2.36f }, { "y", 1.66f }, { "time", 2f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", -2.36f, "y", 1.66f, "time", 2f, "islocal", true, "easetype", iTween.EaseType.linear));
             yield return new WaitForSeconds(2f);
             GameObject.Find("ch4walk").GetComponent<Animator>().enabled = false;
             GameObject.Find("ch4walk").GetComponent<SpriteRenderer>().enabled = false;
@@ -235,9 +236,9 @@ public class SchoolScript : MonoBehaviour
             // not shown again on this path, so Next becomes the only way forward.
             GameObject.Find("carS").GetComponent<AudioSource>().Play();
             iTween.MoveTo(GameObject.Find("jeep"),
-                new System.Collections.Hashtable { { "x", 10.36f }, { "time", 4f }, { "easetype", iTween.EaseType.linear } });
-            iTween.RotateBy(GameObject.Find("w1"), new System.Collections.Hashtable { { "z", -45f }, { "speed", 50f }, { "looptype", iTween.LoopType.loop }, { "easetype", iTween.EaseType.linear } });
-            iTween.RotateBy(GameObject.Find("w2"), new System.Collections.Hashtable { { "z", -45f }, { "speed", 50f }, { "looptype", iTween.LoopType.loop }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("x", 10.36f, "time", 4f, "easetype", iTween.EaseType.linear));
+            iTween.RotateBy(GameObject.Find("w1"), iTween.Hash("z", -45f, "speed", 50f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
+            iTween.RotateBy(GameObject.Find("w2"), iTween.Hash("z", -45f, "speed", 50f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear));
             yield return new WaitForSeconds(4f);
             // The jeep's tween takes 4 s, the same as the wait, so x should be close to 10.36
             // here. Sound and wheel spin stop only if the jeep got past 9. Otherwise the looping
@@ -251,7 +252,7 @@ public class SchoolScript : MonoBehaviour
             // Next moves in local coordinates to y = 166, which brings it into view only after the
             // drive-off has finished.
             iTween.MoveTo(GameObject.Find("Next"),
-                new System.Collections.Hashtable { { "y", 166f }, { "time", 1f }, { "islocal", true }, { "easetype", iTween.EaseType.linear } });
+                iTween.Hash("y", 166f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
         }
 
     }
