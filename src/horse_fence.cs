@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Drives the fence, washing and milking scenes (levels 5 to 8). Shared progress lives in
+/// Drives the fence, washing and milking scenes (build indices 5 to 8). Shared progress lives in
 /// GameManager, so the counters and flags below are reset in Start on each scene load.
 /// </summary>
 public class horse_fence : MonoBehaviour 
@@ -27,7 +27,7 @@ public class horse_fence : MonoBehaviour
 		// screen.
 		Camera.main.aspect=1.5f;
 
-		// flag2 gates the plank tweens in Update. Levels 5 and 7 open it at once; levels 6 and 8
+		// flag2 gates the plank tweens in Update. Scenes 5 and 7 open it at once; scenes 6 and 8
 		// keep it closed until their own intro sequence ends.
 		if(Application.loadedLevel==5)
 		{
@@ -334,7 +334,7 @@ public class horse_fence : MonoBehaviour
 			iTween.MoveTo (hammer, iTween.Hash ("x", -6.49, "y", -2.4, "time", 1, "islocal", true, "easetype", iTween.EaseType.linear));
 			GameManager.Instance.flag1=true;
 		}
-		// 18 equals the 4 bolts from the first batch plus the 14 from the second. Level 7 moves on
+		// 18 equals the 4 bolts from the first batch plus the 14 from the second. Scene 7 moves on
 		// to feeding instead of showing the next button.
 		if(GameManager.Instance.count==18)
 		{
